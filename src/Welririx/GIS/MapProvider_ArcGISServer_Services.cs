@@ -11,10 +11,7 @@ using System.Web.Services.Protocols;
 using System.Xml;
 using Ags.Services;
 using Welririx.Core;
-using Welririx.Core.Messaging;
 using Welririx.Core.Security;
-using MapObjects2;
-using MapProviderUtils;
 using GeometryType = Ags.Services.esriGeometryType;
 using Field = Ags.Services.Field;
 using SpatialReference = Ags.Services.SpatialReference;
@@ -868,7 +865,7 @@ namespace Welririx.GIS
 
         public override void Dispose()
         {
-            _datasetServices.Dispose();
+            if (_datasetServices != null) _datasetServices.Dispose();
             if (_timer != null)
             {
                 _timer.Dispose();
@@ -1332,7 +1329,7 @@ namespace Welririx.GIS
                     for (int i = 0; i < segments.Length - 2; i++)
                         config.GeometryService += segments[i];
 
-                    config.GeometryService = string.Concat(theUri.GetLeftPart(UriPartial.Authority), config.GeometryService, "/Geometry/GeometryServer");
+                    config.GeometryService = string.Concat(theUri.GetLeftPart(UriPartial.Authority), config.GeometryService, "Geometry/GeometryServer");
                 }
             }
 
