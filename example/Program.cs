@@ -45,9 +45,16 @@ namespace Example
             {
                 provider.Expired += (sender, e) => Console.WriteLine("Expired");
                 var result = provider.Init(options[1]);
-                if (!result.IsError)
+                try
                 {
-                    result = Run(provider, options[0], options.Skip(2).ToArray());
+                    if (!result.IsError)
+                    {
+                        result = Run(provider, options[0], options.Skip(2).ToArray());
+                    }
+                }
+                catch (Exception e)
+                {
+                    result = MapUtils.GetErrorResult(options[0], e);
                 }
                 if (result.IsError)
                 {
@@ -75,10 +82,13 @@ namespace Example
                 case "query":
                     var query = File.ReadAllText(args[0]);
                     result = provider.GetFeatures(ref query);
-                    var doc = new XmlDocument();
-                    doc.LoadXml(query);
-                    doc.Save(Console.Out);
-                    Console.WriteLine();
+                    if (!result.IsError)
+                    {
+                        var doc = new XmlDocument();
+                        doc.LoadXml(query);
+                        doc.Save(Console.Out);
+                        Console.WriteLine();
+                    }
                     return result;
                 case "confighelp":
                     var help = provider.GetConfigHelp();

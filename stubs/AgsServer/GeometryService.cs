@@ -70,11 +70,11 @@ namespace AgsServer
 
         public static Geometry FromNts(Nts.Geometry geometry)
         {
-            var parts = Enumerable.Range(0, geometry.NumGeometries).Select(geometry.GetGeometryN).ToList();
             if (geometry is Nts.Point)
             {
                 return ToPointN(geometry.Coordinate);
             }
+            var parts = Enumerable.Range(0, geometry.NumGeometries).Select(geometry.GetGeometryN).ToList();
             if (parts.All(p => p is Nts.LineString))
             {
                 return new PolylineN {PathArray = parts.Select(p => new Path {PointArray = ToPoints(p.Coordinates)}).ToArray()};

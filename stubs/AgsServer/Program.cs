@@ -18,7 +18,7 @@ namespace AgsServer
             }
 
             var data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-            var server = new AgsServer(int.Parse(args[0]), data, Console.Out, args.Length > 2 ? args[1] : null, args.Length > 2 ? args[2] : null, args.Length > 3 ? args[3] : null);
+            var server = new Server(int.Parse(args[0]), data, Console.Out, args.Length > 2 ? args[1] : null, args.Length > 2 ? args[2] : null, args.Length > 3 ? args[3] : null);
             server.Start();
             Console.WriteLine("Serving {0} on http://127.0.0.1:{1}/arcgis/services", data, args[0]);
             Thread.Sleep(Timeout.Infinite);

@@ -17,7 +17,7 @@ using Ags.Services;
 
 namespace AgsServer
 {
-    public class AgsServer : IDisposable
+    public class Server : IDisposable
     {
         public const string Namespace = "http://www.esri.com/schemas/ArcGIS/9.3";
         private const string SoapNamespace = "http://schemas.xmlsoap.org/soap/envelope/";
@@ -32,7 +32,7 @@ namespace AgsServer
         private readonly string _password;
         private readonly string _domain;
 
-        public AgsServer(int port, string dataFolder, TextWriter log, string user = null, string password = null, string domain = null)
+        public Server(int port, string dataFolder, TextWriter log, string user = null, string password = null, string domain = null)
         {
             _listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/arcgis/", port));
             _maps = Directory.GetFiles(dataFolder, "*.xml").ToDictionary(f => System.IO.Path.GetFileNameWithoutExtension(f), f => new MapService(f), StringComparer.OrdinalIgnoreCase);

@@ -1,0 +1,113 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using Welririx.GIS;
+using Xunit;
+
+namespace Welririx.GIS.Tests
+{
+    /// <summary>Jobs 2, 3, 4 and 8: map images, tiles, legends and per-dataset services.</summary>
+    public class ImageTests
+    {
+        private static readonly Color Red = Color.FromArgb(255, 0, 0);
+        private static readonly Color Green = Color.FromArgb(0, 160, 0);
+        private static readonly Color Gold = Color.FromArgb(255, 200, 0);
+
+        [Fact]
+        public void MapImageShowsOnlyTheAskedDatasets()
+        {
+            var file = Stub.TempFile("map.png");
+            using (var provider = Stub.Provider(string.Format("<MAPPROVIDER mapservice=\"{0}\" />", Stub.World)))
+            {
+                var result = provider.GenerateImage(new[] {"Cities", "Lakes"}, Stub.Extent(0, 0, 100, 100), 100, 100, file);
+
+                Assert.False(result.IsError, result.Message);
+            }
+            using (var image = new Bitmap(file))
+            {
+                Assert.Equal(new Size(100, 100), image.Size);
+                Stub.AssertColor(Red, image, 10, 90);
+                Stub.AssertColor(Green, image, 50, 50);
+                Stub.AssertColor(Color.White, image, 50, 10);
+            }
+        }
+
+        [Theory]
+        [InlineData("PNG")]
+        [InlineData("JPG")]
+        [InlineData("GIF")]
+        public void MapImageHasTheTileExtensionFormat(string extension)
+        {
+            var file = Stub.TempFile("map");
+            using (var provider = Stub.Provider(string.Format("<MAPPROVIDER mapservice=\"{0}\" />", Stub.World)))
+            {
+                provider.TileExtension = extension;
+                provider.GenerateImage(new[] {"Roads"}, Stub.Extent(0, 0, 100, 100), 40, 30, file);
+            }
+            using (var image = Image.FromFile(file))
+            {
+                var format = extension == "PNG" ? ImageFormat.Png : extension == "JPG" ? ImageFormat.Jpeg : ImageFormat.Gif;
+                Assert.Equal(format, image.RawFormat);
+                Assert.Equal(new Size(40, 30), image.Size);
+            }
+        }
+
+        [Fact]
+        public void TileIsWrittenIntoANewFolderUnlessNotLargerThanEmptyTileSize()
+        {
+            var tile = Path.Combine(Path.GetDirectoryName(Stub.TempFile("x")), "12", "tile.png");
+            var emptyTile = Path.Combine(Path.GetDirectoryName(tile), "empty.png");
+            using (var provider = Stub.Provider(string.Format("<MAPPROVIDER mapservice=\"{0}\" />", Stub.World)))
+            {
+                Assert.False(provider.GenerateTile("Lakes", Stub.Extent(0, 0, 100, 100), tile, true, 64).IsError);
+
+                provider.EmptyTileSize = (int) new FileInfo(tile).Length;
+                Assert.False(provider.GenerateTile("Lakes", Stub.Extent(0, 0, 100, 100), emptyTile, true, 64).IsError);
+            }
+            using (var image = new Bitmap(tile))
+            {
+                Assert.Equal(new Size(64, 64), image.Size);
+            }
+            Assert.False(File.Exists(emptyTile));
+        }
+
+        [Fact]
+        public void LegendHasARowForEachAskedDataset()
+        {
+            var file = Stub.TempFile("legend.jpg");
+            using (var provider = Stub.Provider(string.Format("<MAPPROVIDER mapservice=\"{0}\" />", Stub.World)))
+            {
+                var result = provider.GenerateLegend(new[] {"Cities", "Lakes"}, file);
+
+                Assert.False(result.IsError, result.Message);
+            }
+            using (var image = new Bitmap(file))
+            {
+                Assert.Equal(ImageFormat.Jpeg, image.RawFormat);
+                Assert.Equal(50 + 2 * 28, image.Height);
+                Stub.AssertColor(Red, image, 22, 22);
+                Stub.AssertColor(Green, image, 22, 50);
+            }
+        }
+
+        [Fact]
+        public void DatasetOfAServiceElementIsDrawnByItsOwnMapService()
+        {
+            var config = string.Format("<MAPPROVIDER mapservice=\"{0}\"><SERVICE mapservice=\"{1}\"><DATASET id=\"Parcels\" /></SERVICE></MAPPROVIDER>",
+                                       Stub.World, Stub.Url + "/services/Parcels/MapServer");
+            var file = Stub.TempFile("parcels.png");
+            using (var provider = Stub.Provider(config))
+            {
+                Assert.False(provider.GenerateImage(new[] {"Parcels"}, Stub.Extent(0, 0, 100, 100), 100, 100, file).IsError);
+
+                var mixed = provider.GenerateImage(new[] {"Cities", "Parcels"}, Stub.Extent(0, 0, 100, 100), 100, 100, Stub.TempFile("mixed.png"));
+                Assert.True(mixed.IsError);
+                Assert.Contains("Unable to get a common Mapservice", mixed.Message);
+            }
+            using (var image = new Bitmap(file))
+            {
+                Stub.AssertColor(Gold, image, 15, 85);
+            }
+        }
+    }
+}
