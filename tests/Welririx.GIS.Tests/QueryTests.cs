@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using Welririx.GIS;
 using Xunit;
 
@@ -101,9 +100,13 @@ namespace Welririx.GIS.Tests
                 Assert.False(provider.GenerateImage(new[] {"Lakes"}, Stub.Extent(0, 0, 100, 100), 10, 10, Stub.TempFile("srs.png")).IsError);
             }
 
-            var log = Stub.Log.ToString();
-            Assert.Matches("<OutputSpatialReference [^>]*><WKID>3857</WKID>", log);
-            Assert.Matches(new Regex("<ExportMapImage .*<SpatialReference [^>]*><WKID>3857</WKID>.*</ExportMapImage>", RegexOptions.Singleline), log);
+            string log;
+            lock (Stub.Log)
+            {
+                log = Stub.Log.ToString();
+            }
+            Assert.Matches("<QueryFeatureData2 .*<OutputSpatialReference [^>]*><WKID>3857</WKID>", log);
+            Assert.Matches("<ExportMapImage .*<SpatialReference [^>]*><WKID>3857</WKID>", log);
         }
     }
 }

@@ -865,7 +865,10 @@ namespace Welririx.GIS
 
         public override void Dispose()
         {
-            if (_datasetServices != null) _datasetServices.Dispose();
+            if (_datasetServices != null)
+            {
+                _datasetServices.Dispose();
+            }
             if (_timer != null)
             {
                 _timer.Dispose();
