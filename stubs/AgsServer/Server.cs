@@ -81,9 +81,10 @@ namespace AgsServer
                 {
                     body = reader.ReadToEnd();
                 }
-                Log(path + " " + body);
+                var isTokenRequest = path.Equals("/arcgis/tokens/generatetoken", StringComparison.OrdinalIgnoreCase);
+                Log(isTokenRequest ? path : path + " " + body); // a token request holds a password
 
-                if (path.Equals("/arcgis/tokens/generatetoken", StringComparison.OrdinalIgnoreCase))
+                if (isTokenRequest)
                 {
                     GenerateToken(context.Response, HttpUtility.ParseQueryString(body));
                 }
