@@ -17,7 +17,7 @@ namespace Welririx.GIS.Tests
         public void MapImageShowsOnlyTheAskedDatasets()
         {
             var file = Stub.TempFile("map.png");
-            using (var provider = Stub.Provider(string.Format("<MAPPROVIDER mapservice=\"{0}\" />", Stub.World)))
+            using (var provider = Stub.WorldProvider())
             {
                 var result = provider.GenerateImage(new[] {"Cities", "Lakes"}, Stub.Extent(0, 0, 100, 100), 100, 100, file);
 
@@ -39,7 +39,7 @@ namespace Welririx.GIS.Tests
         public void MapImageHasTheTileExtensionFormat(string extension)
         {
             var file = Stub.TempFile("map");
-            using (var provider = Stub.Provider(string.Format("<MAPPROVIDER mapservice=\"{0}\" />", Stub.World)))
+            using (var provider = Stub.WorldProvider())
             {
                 provider.TileExtension = extension;
                 provider.GenerateImage(new[] {"Roads"}, Stub.Extent(0, 0, 100, 100), 40, 30, file);
@@ -57,7 +57,7 @@ namespace Welririx.GIS.Tests
         {
             var tile = Path.Combine(Path.GetDirectoryName(Stub.TempFile("x")), "12", "tile.png");
             var emptyTile = Path.Combine(Path.GetDirectoryName(tile), "empty.png");
-            using (var provider = Stub.Provider(string.Format("<MAPPROVIDER mapservice=\"{0}\" />", Stub.World)))
+            using (var provider = Stub.WorldProvider())
             {
                 Assert.False(provider.GenerateTile("Lakes", Stub.Extent(0, 0, 100, 100), tile, true, 64).IsError);
 
@@ -75,7 +75,7 @@ namespace Welririx.GIS.Tests
         public void LegendHasARowForEachAskedDataset()
         {
             var file = Stub.TempFile("legend.jpg");
-            using (var provider = Stub.Provider(string.Format("<MAPPROVIDER mapservice=\"{0}\" />", Stub.World)))
+            using (var provider = Stub.WorldProvider())
             {
                 var result = provider.GenerateLegend(new[] {"Cities", "Lakes"}, file);
 

@@ -8,11 +8,6 @@ namespace Welririx.GIS.Tests
     /// <summary>Jobs 5 and 11: feature queries and the spatial reference override.</summary>
     public class QueryTests
     {
-        private static MapProvider_ArcGISServer_Services World()
-        {
-            return Stub.Provider(string.Format("<MAPPROVIDER mapservice=\"{0}\" />", Stub.World));
-        }
-
         [Fact]
         public void ExtentQueryAppliesEveryFilterAndHandsBackTheFeatures()
         {
@@ -23,7 +18,7 @@ namespace Welririx.GIS.Tests
                 <GETFIELD name='NAME' /><GETFIELD name='SHAPE' /><GETFIELD name='AREA' /><EXCLUDEFIELD name='AREA' />
                 <FILTER name='OBJECTID' value='1' /><FILTER name='OBJECTID' value='2' /><FILTER name='OBJECTID' value='3' /><FILTER name='OBJECTID' value='4' />
               </QUERY>";
-            using (var provider = World())
+            using (var provider = Stub.WorldProvider())
             {
                 var query = Stub.Query(provider, xml);
 
@@ -38,7 +33,7 @@ namespace Welririx.GIS.Tests
         [Fact]
         public void AllFieldsAndMaxFeatureCount()
         {
-            using (var provider = World())
+            using (var provider = Stub.WorldProvider())
             {
                 var query = Stub.Query(provider, "<QUERY type='Features' maxfeaturecount='2'><DATASET name='Roads' /><EXTENT minx='0' miny='0' maxx='100' maxy='100' /><GETFIELD name='*' /></QUERY>");
                 Assert.Equal(2, query.ResultFeatures.Count);
@@ -55,7 +50,7 @@ namespace Welririx.GIS.Tests
         [InlineData("<POINT x='5' y='5' /><POINT x='25' y='5' /><POINT x='25' y='25' />", "Alpha,Delta")]
         public void ThreeDimensionalExtentQueryFindsFeaturesOnTheOverlay(string points, string names)
         {
-            using (var provider = World())
+            using (var provider = Stub.WorldProvider())
             {
                 var query = Stub.Query(provider, "<QUERY type='ThreeDimensionalExtent'><DATASET name='Cities' /><GETFIELD name='NAME' /><OVERLAY name='o'>" + points + "</OVERLAY></QUERY>");
 
@@ -66,7 +61,7 @@ namespace Welririx.GIS.Tests
         [Fact]
         public void BufferQueryFindsFeaturesNearTheOverlay()
         {
-            using (var provider = World())
+            using (var provider = Stub.WorldProvider())
             {
                 var query = Stub.Query(provider, "<QUERY type='Buffer' bufferdistance='6'><DATASET name='Cities' /><GETFIELD name='NAME' /><OVERLAY name='o' type='Points'><POINT x='12' y='11' /></OVERLAY></QUERY>");
 
@@ -80,7 +75,7 @@ namespace Welririx.GIS.Tests
         [Fact]
         public void UnknownDatasetAnswersAnError()
         {
-            using (var provider = World())
+            using (var provider = Stub.WorldProvider())
             {
                 var xml = "<QUERY type='Extent'><DATASET name='Rivers' /></QUERY>";
                 var result = provider.GetFeatures(ref xml);

@@ -11,7 +11,7 @@ namespace Welririx.GIS.Tests
         [Fact]
         public void ConfigHelpListsEachDatasetAndTheFullExtent()
         {
-            using (var provider = Stub.Provider(string.Format("<MAPPROVIDER mapservice=\"{0}\" />", Stub.World)))
+            using (var provider = Stub.WorldProvider())
             {
                 var help = provider.GetConfigHelp();
 

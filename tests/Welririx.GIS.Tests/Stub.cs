@@ -62,6 +62,11 @@ namespace Welririx.GIS.Tests
             return provider;
         }
 
+        public static MapProvider_ArcGISServer_Services WorldProvider()
+        {
+            return Provider(string.Format("<MAPPROVIDER mapservice=\"{0}\" />", World));
+        }
+
         public static MapExtent Extent(double minX, double minY, double maxX, double maxY)
         {
             return new MapExtent {Min = {X = minX, Y = minY}, Max = {X = maxX, Y = maxY}};
