@@ -1,6 +1,7 @@
 // Starts the stand-in ArcGIS Server (see README) on 127.0.0.1:
 //   AgsServer.exe <port> [<user> <password> [<domain>]]
-// With a user, the map services need a token from /arcgis/tokens/generatetoken or that user's Basic credentials.
+// With a user, the map and geometry services need a token from /arcgis/tokens/generatetoken or that user's Basic
+// credentials.
 using System;
 using System.IO;
 using System.Threading;

@@ -1,6 +1,7 @@
 // Stand-in for an ArcGIS Server 9.3 (see README): answers the provider's SOAP calls on 127.0.0.1 with the
 // project's own Ags.Services types, serves each map file of its data folder as a map service, the geometry
-// service, the catalog and its token service, and guards the map services with a user when it is given one.
+// service, the catalog and its token service, and guards the map and geometry services with a user when it is
+// given one.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -74,6 +75,8 @@ namespace AgsServer
         {
             var path = context.Request.Url.AbsolutePath.TrimEnd('/');
             var mapMatch = Regex.Match(path, "^/arcgis/services/([^/]+)/MapServer$", RegexOptions.IgnoreCase);
+            var isMapService = mapMatch.Success && _maps.ContainsKey(mapMatch.Groups[1].Value);
+            var isGeometryService = path.Equals("/arcgis/services/Geometry/GeometryServer", StringComparison.OrdinalIgnoreCase);
             try
             {
                 string body;
@@ -92,21 +95,18 @@ namespace AgsServer
                 {
                     Soap(context.Response, body, typeof (Catalog), new CatalogService(context.Request.Url.GetLeftPart(UriPartial.Authority) + "/arcgis/tokens"));
                 }
-                else if (path.Equals("/arcgis/services/Geometry/GeometryServer", StringComparison.OrdinalIgnoreCase))
+                else if ((isGeometryService || isMapService) && !Authorized(context.Request))
+                {
+                    context.Response.StatusCode = 401;
+                    context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"ArcGIS\"");
+                }
+                else if (isGeometryService)
                 {
                     Soap(context.Response, body, typeof (GeometryServer), _geometryService);
                 }
-                else if (mapMatch.Success && _maps.ContainsKey(mapMatch.Groups[1].Value))
+                else if (isMapService)
                 {
-                    if (Authorized(context.Request))
-                    {
-                        Soap(context.Response, body, typeof (MapServer), _maps[mapMatch.Groups[1].Value]);
-                    }
-                    else
-                    {
-                        context.Response.StatusCode = 401;
-                        context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"ArcGIS\"");
-                    }
+                    Soap(context.Response, body, typeof (MapServer), _maps[mapMatch.Groups[1].Value]);
                 }
                 else
                 {

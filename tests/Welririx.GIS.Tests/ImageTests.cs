@@ -1,6 +1,8 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using Welririx.GIS;
 using Xunit;
 
@@ -19,6 +21,7 @@ namespace Welririx.GIS.Tests
             var file = Stub.TempFile("map.png");
             using (var provider = Stub.WorldProvider())
             {
+                Assert.False(provider.GenerateImage(new[] {"Cities"}, Stub.Extent(0, 0, 100, 100), 100, 100, Stub.TempFile("cities.png")).IsError);
                 var result = provider.GenerateImage(new[] {"Cities", "Lakes"}, Stub.Extent(0, 0, 100, 100), 100, 100, file);
 
                 Assert.False(result.IsError, result.Message);
@@ -29,6 +32,37 @@ namespace Welririx.GIS.Tests
                 Stub.AssertColor(Red, image, 10, 90);
                 Stub.AssertColor(Green, image, 50, 50);
                 Stub.AssertColor(Color.White, image, 50, 10);
+            }
+        }
+
+        [Fact]
+        public void ConcurrentImagesAndQueriesKeepTheirOwnSizeAndLayers()
+        {
+            for (var round = 0; round < 4; round++)
+            {
+                var files = Enumerable.Range(0, 8).Select(i => Stub.TempFile("map.png")).ToArray();
+                using (var provider = Stub.WorldProvider())
+                {
+                    Parallel.For(0, files.Length, i =>
+                    {
+                        if (i % 2 == 0)
+                        {
+                            Stub.Query(provider, "<QUERY type='Extent'><DATASET name='Cities' /><EXTENT minx='0' miny='0' maxx='100' maxy='100' /></QUERY>");
+                        }
+                        else
+                        {
+                            Assert.False(provider.GenerateImage(new[] {"Cities"}, Stub.Extent(0, 0, 100, 100), 40 + i, 40 + i, files[i]).IsError);
+                        }
+                    });
+                }
+                for (var i = 1; i < files.Length; i += 2)
+                {
+                    using (var image = new Bitmap(files[i]))
+                    {
+                        Assert.Equal(new Size(40 + i, 40 + i), image.Size);
+                        Stub.AssertColor(Color.White, image, image.Width / 2, image.Height / 2);
+                    }
+                }
             }
         }
 

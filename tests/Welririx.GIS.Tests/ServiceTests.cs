@@ -41,6 +41,7 @@ namespace Welririx.GIS.Tests
 
         [Theory]
         [InlineData("mapservice=\"{0}/services/World/MapServer\" tokenservice=\"{0}/tokens\"")]
+        [InlineData("mapservice=\"{0}/services/World/MapServer\" geometryservice=\"{0}/services/Geometry/GeometryServer\" tokenservice=\"{0}/tokens\"")]
         [InlineData("catalogservice=\"{0}/services\" servicename=\"World\"")]
         public void TokenIsAskedAndSentAndSetsTheLifetime(string services)
         {
@@ -50,6 +51,7 @@ namespace Welririx.GIS.Tests
                 var query = Stub.Query(provider, "<QUERY type='Extent'><DATASET name='Lakes' /><EXTENT minx='0' miny='0' maxx='100' maxy='100' /></QUERY>");
 
                 Assert.Single(query.ResultFeatures);
+                Assert.Equal(new[] {"Alpha", "Delta"}, Stub.Values(Stub.Query(provider, "<QUERY type='Buffer' bufferdistance='6'><DATASET name='Cities' /><GETFIELD name='NAME' /><OVERLAY><POINT x='12' y='11' /></OVERLAY></QUERY>"), "NAME"));
                 Assert.Equal(5 * 60000 - 10000, provider._timer.Interval);
             }
         }

@@ -165,15 +165,23 @@ namespace Welririx.GIS
             foreach (var legendItem in legendData)
             {
                 SolidBrush textBrush = new SolidBrush(Color.Black);
+                var font = new Font(new FontFamily("Arial"), 10, FontStyle.Regular);
                 var name = !string.IsNullOrEmpty(legendItem.Item2.Label) ? legendItem.Item2.Label : legendItem.Item1;
                 var legendImage = legendItem.Item3;
                 grfxBitmap.DrawImage(legendImage, new Point(borderOffSet, verticalOffSet));
-                grfxBitmap.DrawString(name, new Font(new FontFamily("Arial"), 10, FontStyle.Regular), textBrush, borderOffSet + Math.Max(28, legendImage.Width),
+                grfxBitmap.DrawString(name, font, textBrush, borderOffSet + Math.Max(28, legendImage.Width),
                                       verticalOffSet);
                 verticalOffSet += Math.Max(legendImage.Height, 28);
+                font.Dispose();
+                textBrush.Dispose();
+                legendImage.Dispose();
             }
 
             bitmap.Save(imageFile.FullName, ImageFormat.Jpeg);
+            regionImage.Dispose();
+            backgroundBrush.Dispose();
+            grfxBitmap.Dispose();
+            bitmap.Dispose();
 
             return new MapResult(imageFile.FullName);
 
@@ -539,7 +547,11 @@ namespace Welririx.GIS
                         switch (column.GeometryDef.GeometryType)
                         {
                             case GeometryType.esriGeometryPoint:
-                                oPoints.Add(CopyGeometry(g as PointN));
+                                var point = g as PointN;
+                                if (point != null)
+                                {
+                                    oPoints.Add(CopyGeometry(point));
+                                }
                                 break;
                             case GeometryType.esriGeometryPolygon:
                                 var p = g as PolygonN;
@@ -644,11 +656,7 @@ namespace Welririx.GIS
                         {
                             var newOverlay = new MapOverlay {Name = oOverlay.Name, FeatureType = oOverlay.FeatureType};
 
-                            foreach (var p in polygon.RingArray[0].PointArray)
-                            {
-                                var pointN = (PointN) p;
-                                newOverlay.Points.Add(CopyGeometry(pointN));
-                            }
+                            newOverlay.Points.AddRange(CopyGeometry(new PolylineN {PathArray = new Path[] {polygon.RingArray[0]}}));
                             oOverlays.Add(newOverlay);
                         }
                     }
@@ -745,7 +753,8 @@ namespace Welririx.GIS
             }
 
             var dsService = _datasetServices.GetGisService(datasets);
-            if (dsService.LayersInitialized) return;
+            var layersKey = string.Join(",", datasets);
+            if (dsService.LayersInitializedFor == layersKey) return;
 
             var serverInfo = dsService.ServerInfo();
             // Handle empty collection... still hopefull use of explicit parameter
@@ -769,7 +778,7 @@ namespace Welririx.GIS
                         layerVisible.Remove(id); //  Cannot set composite layers to true
                     }
                 else
-                    foreach (var id in nonFeatureGroupLayerIds.Where(layerVisible.Contains))
+                    foreach (var id in nonFeatureGroupLayerIds.Where(n => !layerVisible.Contains(n)))
                     {
                         layerVisible.Add(id);
                     }
@@ -780,7 +789,7 @@ namespace Welririx.GIS
                 oLayerDescr.Visible = layerVisible.Contains(oLayerDescr.LayerID);
             }
 
-            dsService.LayersInitialized = true;
+            dsService.LayersInitializedFor = layersKey;
         }
 
         private static void CollectParentLayerId(MapLayerInfo[] mapLayerInfos, MapLayerInfo layer, ICollection<int> ids)
@@ -845,18 +854,22 @@ namespace Welririx.GIS
         {
             var dsService = _datasetServices.GetGisService(datasets);
 
-            //  Must re-initialize for each image... because we use the same ws for all maps
-            //  currently relying on this...
-            InitMapServer(datasets, width, height);
+            //  Must re-initialize for each image... because we use the same ws for all maps,
+            //  one image at a time
+            MapImage oMapImage;
+            lock (_datasetServices)
+            {
+                InitMapServer(datasets, width, height);
 
-            var serverInfo = dsService.ServerInfo();
-            var oMapDescr = serverInfo.DefaultMapDescription;
+                var serverInfo = dsService.ServerInfo();
+                var oMapDescr = serverInfo.DefaultMapDescription;
 
-            oMapDescr.MapArea = GetMapExtent(imageExtent, datasets[0]);
+                oMapDescr.MapArea = GetMapExtent(imageExtent, datasets[0]);
 
-            oMapDescr.SpatialReference = dsService.SpatialReference;
-            var oMapImage = dsService.MapService.ExportMapImage(dsService.ServerInfo().DefaultMapDescription,
+                oMapDescr.SpatialReference = dsService.SpatialReference;
+                oMapImage = dsService.MapService.ExportMapImage(dsService.ServerInfo().DefaultMapDescription,
                                                                 _datasetServices.ForceImageDescription());
+            }
 
             SaveImage(oMapImage.ImageData, new FileInfo(filePath), true);
 
@@ -885,6 +898,7 @@ namespace Welririx.GIS
             private readonly Catalog _catalogService;
             private MapServerInfo _serverInfo;
             private SpatialReference _spatialReference;
+            private readonly object _sync = new object();
 
             internal DatasetService(string datasetName, ICredentials credentials)
             {
@@ -940,14 +954,17 @@ namespace Welririx.GIS
                 }
             }
 
-            public bool LayersInitialized { get; set; }
+            public string LayersInitializedFor { get; set; }
 
             #endregion
             #region Methods
 
             internal MapServerInfo ServerInfo()
             {
-                return _serverInfo ?? (_serverInfo = MapService.GetServerInfo(MapService.GetDefaultMapName()));
+                lock (_sync)
+                {
+                    return _serverInfo ?? (_serverInfo = MapService.GetServerInfo(MapService.GetDefaultMapName()));
+                }
             }
 
             public void SetSpatialReference(int wkid)
@@ -1118,33 +1135,28 @@ namespace Welririx.GIS
                     dataset = DefaultServiceIdentifier;
                 }
 
-                if (!_datasetMapServices.ContainsKey(dataset))
+                lock (_sync)
                 {
-                    // Since the client call to ExportMapImage() assumes the mapserver URL is equal to the first dataset
-                    // we have to create a map service for each dataset.
-                    var defaultService = _datasetMapServices[DefaultServiceIdentifier];
-                    var dsService = new DatasetService(dataset, defaultService.MapService.Credentials);
-
-                    dsService.MapService.Url = defaultService.MapService.Url;
-                    //  If the GeometryService Url was provided and the default GIS service does not
-                    //  have a dataset GeometryService, then when the MapProvider tries to do any
-                    //  GeometryService operation it fails because it has no idea what GeometryService
-                    //  to use.
-                    dsService.GeometryService.Url = defaultService.GeometryService.Url;
-                    dsService.SetSpatialReference(defaultService.SpatialReference);
-
-                    lock (_sync)
+                    if (!_datasetMapServices.ContainsKey(dataset))
                     {
-                        if (!_datasetMapServices.ContainsKey(dataset))
-                        {
-                            _datasetMapServices.Add(dataset, dsService);
-                        }
+                        // Since the client call to ExportMapImage() assumes the mapserver URL is equal to the first dataset
+                        // we have to create a map service for each dataset.
+                        var defaultService = _datasetMapServices[DefaultServiceIdentifier];
+                        var dsService = new DatasetService(dataset, defaultService.MapService.Credentials);
+
+                        dsService.MapService.Url = defaultService.MapService.Url;
+                        //  If the GeometryService Url was provided and the default GIS service does not
+                        //  have a dataset GeometryService, then when the MapProvider tries to do any
+                        //  GeometryService operation it fails because it has no idea what GeometryService
+                        //  to use.
+                        dsService.GeometryService.Url = defaultService.GeometryService.Url;
+                        dsService.SetSpatialReference(defaultService.SpatialReference);
+
+                        _datasetMapServices.Add(dataset, dsService);
                     }
 
-                    return dsService;
+                    return _datasetMapServices[dataset];
                 }
-
-                return _datasetMapServices[dataset];
             }
 
             public DatasetService GetGisService(IEnumerable<string> datasets)
@@ -1274,7 +1286,7 @@ namespace Welririx.GIS
                     {
                         config.MapService = config.MapService + "?token=" + config.Token;
                     }
-                    else if (!string.IsNullOrWhiteSpace(config.GeometryService))
+                    if (!string.IsNullOrWhiteSpace(config.GeometryService))
                     {
                         config.GeometryService = config.GeometryService + "?token=" + config.Token;
                     }
@@ -1332,7 +1344,7 @@ namespace Welririx.GIS
                     for (int i = 0; i < segments.Length - 2; i++)
                         config.GeometryService += segments[i];
 
-                    config.GeometryService = string.Concat(theUri.GetLeftPart(UriPartial.Authority), config.GeometryService, "Geometry/GeometryServer");
+                    config.GeometryService = string.Concat(theUri.GetLeftPart(UriPartial.Authority), config.GeometryService, "Geometry/GeometryServer", theUri.Query);
                 }
             }
 
