@@ -113,11 +113,10 @@ namespace Welririx.GIS
 
         protected override MapResult GenerateMapLegend(string[] datasets, FileInfo imageFile, int legendWidth, int deviceResolution, Color backgroundColor)
         {
-            const string defaultServiceIdentifier = "DEFAULTSERVICENAME"; //  Should be fine to hard code because this is a special, internal identifier
             var borderOffSet = 10;
             var verticalOffSet = borderOffSet;
 
-            var service = _datasetServices.GetGisService(defaultServiceIdentifier);
+            var service = _datasetServices.GetGisService(DatasetServices.DefaultServiceIdentifier);
             var mapService = service.MapService;
             var serverInfo = service.ServerInfo();
             var mapName = serverInfo.DefaultMapDescription.Name;
