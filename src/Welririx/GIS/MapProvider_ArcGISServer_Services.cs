@@ -227,18 +227,17 @@ namespace Welririx.GIS
                 if (listDataSetInfo.Count > 0 && !listDataSetInfo.All(x => x.Name != oLayer.Name)) continue;
 
                 var newDataSetInfo = new MapConfigHelp.MapConfigHelpDataset {Name = oLayer.Name};
-                var layerInfo = oLayer;
 
                 // Not sure how to process the different URLs
                 newDataSetInfo.MapServiceURL = dsService.MapService.Url;
                 newDataSetInfo.GeometryServiceURL = dsService.GeometryService.Url;
 
-                if (layerInfo.Fields != null)
+                if (oLayer.Fields != null)
                 {
-                    var iFieldCount = layerInfo.Fields.FieldArray.Length;
+                    var iFieldCount = oLayer.Fields.FieldArray.Length;
                     for (var j = 0; j < iFieldCount; j++)
                     {
-                        Ags.Services.Field field = layerInfo.Fields.FieldArray[j];
+                        Field field = oLayer.Fields.FieldArray[j];
                         newDataSetInfo.AllFields.Add(field.Name);
                         if (field.Type == esriFieldType.esriFieldTypeOID)
                         {
@@ -426,7 +425,7 @@ namespace Welririx.GIS
             filter.GeometryFieldName = query.FeatureDataset.GeometryField;
             // Setup relation, esriSpatialRelIntersects seems to be most used
             filter.SpatialRel = esriSpatialRelEnum.esriSpatialRelIntersects;
-            if (gisService.ServerInfo().SpatialReference.WKID != gisService.SpatialReference.WKID)
+            if (serverInfo.SpatialReference.WKID != gisService.SpatialReference.WKID)
             {
                 filter.SpatialReferenceFieldName = query.FeatureDataset.GeometryField;
                 filter.OutputSpatialReference = gisService.SpatialReference;
@@ -496,7 +495,7 @@ namespace Welririx.GIS
                     {
                         filter.FilterGeometry = p;
                         //  Get the features associated with the dataset
-                        var queryResults = _datasetServices.GetGisService(query.FeatureDataset.Name).MapService.QueryFeatureData(
+                        var queryResults = gisService.MapService.QueryFeatureData(
                                                             serverInfo.DefaultMapDescription.Name,
                                                             layer.LayerID,
                                                             filter);
@@ -740,8 +739,7 @@ namespace Welririx.GIS
             var geoms = new List<Geometry> {geometry};
 
             Geometry[] original = geometryService.Buffer(spatialReference, inSR, dstSR, buffDistances.ToArray(), null, true, geoms.ToArray());
-            var theReturn = original.FirstOrDefault();
-            return theReturn;
+            return original.FirstOrDefault();
         }
 
         protected override void SetLayerVisibility(string[] datasets, bool? visibleNonFeatureGroupLayer)
@@ -866,7 +864,7 @@ namespace Welririx.GIS
                 oMapDescr.MapArea = GetMapExtent(imageExtent, datasets[0]);
 
                 oMapDescr.SpatialReference = dsService.SpatialReference;
-                oMapImage = dsService.MapService.ExportMapImage(dsService.ServerInfo().DefaultMapDescription,
+                oMapImage = dsService.MapService.ExportMapImage(oMapDescr,
                                                                 _datasetServices.ForceImageDescription());
             }
 
