@@ -267,7 +267,7 @@ namespace Welririx.GIS
                                                               string fieldName = values.First().Name;
                                                               string fieldValues = string.Join(",",
                                                                                                values.Select(
-                                                                                                   v => (object)v.FieldValue));
+                                                                                                   v => v.FieldValue));
                                                               return string.Format("{0} IN ({1})", fieldName,
                                                                                    fieldValues);
                                                           }));

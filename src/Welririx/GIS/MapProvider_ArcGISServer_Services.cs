@@ -224,7 +224,7 @@ namespace Welririx.GIS
             {
                 var oLayer = serverInfo.MapLayerInfos[i];
                 if (datasetName != "" && oLayer.Name != datasetName) continue;
-                if (listDataSetInfo.Count > 0 && !listDataSetInfo.All(x => x.Name != oLayer.Name)) continue;
+                if (listDataSetInfo.Any(x => x.Name == oLayer.Name)) continue;
 
                 var newDataSetInfo = new MapConfigHelp.MapConfigHelpDataset {Name = oLayer.Name};
 
@@ -724,7 +724,7 @@ namespace Welririx.GIS
         /// <param name="datasetName"></param>
         /// <returns></returns>
 
-        private Ags.Services.Geometry GetBufferGeometry(Ags.Services.Geometry geometry, double bufferDistance, string datasetName)
+        private Geometry GetBufferGeometry(Geometry geometry, double bufferDistance, string datasetName)
         {
             var dsService = _datasetServices.GetGisService(datasetName);
             var serverInfo = dsService.ServerInfo();
@@ -1170,7 +1170,7 @@ namespace Welririx.GIS
                         var dsService = GetGisService(dataset);
                         if (dsServiceCheck != dsService)
                             throw new ApplicationException(
-                                    string.Format("Unable to get a common Mapservice from the specified collection of datasets."));
+                                    "Unable to get a common Mapservice from the specified collection of datasets.");
                     }
                 }
 
