@@ -194,16 +194,16 @@ namespace Welririx.GIS
             {
                 if (arImageData!=null && arImageData.Length > 0)
                 {
-                    bool p_bTileSizeOk = true;
+                    bool bTileSizeOk = true;
                     if (p_bCheckImageSize && this.EmptyTileSize > 0)
                     {
                         if (arImageData.Length <= this.EmptyTileSize)
                         {
-                            p_bTileSizeOk = false;
+                            bTileSizeOk = false;
                         }
                     }
 
-                    if (p_bTileSizeOk)
+                    if (bTileSizeOk)
                     {
                         using (FileStream fs = new FileStream(p_sPath.FullName, FileMode.Create))
                         {

@@ -313,11 +313,9 @@ namespace Welririx.GIS
             imageType.ImageReturnType = esriImageReturnType.esriImageReturnMimeData;
 
             var imageDisplay = _datasetServices.ForceImageDisplay();
-            {
-                imageDisplay.ImageHeight = height;
-                imageDisplay.ImageWidth = width;
-                imageDisplay.ImageDPI = 150.0;
-            };
+            imageDisplay.ImageHeight = height;
+            imageDisplay.ImageWidth = width;
+            imageDisplay.ImageDPI = 150.0;
 
             var imageDescription = _datasetServices.ForceImageDescription();
             imageDescription.ImageDisplay = imageDisplay;
@@ -468,11 +466,9 @@ namespace Welririx.GIS
                         var layerResultOptions = new LayerResultOptions();
 
                         var geometryResultOptions = new GeometryResultOptions();
-                        {
-                            geometryResultOptions.DensifyGeometries = true;
-                            geometryResultOptions.MaximumDeviation = 0;
-                            geometryResultOptions.MaximumSegmentLength = -1;
-                        };
+                        geometryResultOptions.DensifyGeometries = true;
+                        geometryResultOptions.MaximumDeviation = 0;
+                        geometryResultOptions.MaximumSegmentLength = -1;
                         layerResultOptions.GeometryResultOptions = geometryResultOptions;
 
                         layerDescription.LayerResultOptions = layerResultOptions;
@@ -662,7 +658,7 @@ namespace Welririx.GIS
 
                 if (oOverlays.Count > 0)
                 {
-                    // (From method doc) Since we have already buffered we need to clear these out.
+                    // Since we have already buffered we need to clear these out.
                     query.Overlays = oOverlays;
                     query.FeatureFilters = new List<MapField>();
                     query.QueryType = MapQueryType.ThreeDimensionalExtent;
@@ -1412,8 +1408,6 @@ namespace Welririx.GIS
                                                                        "tokentimeout",
                                                                        false, 0);
                     Token = XmlUtils.ExtractAttributeValueAsString(de, GetType().FullName, null, "token", false, string.Empty);
-                    ServiceName = XmlUtils.ExtractAttributeValueAsString(de, GetType().FullName, null, "servicename",
-                                                                         false, string.Empty);
 
                     if (!string.IsNullOrWhiteSpace(UserID))
                     {
